@@ -159,10 +159,10 @@ class EnumClass
                 for (int id = 0; id < n; id++) //сортировка по дате
                 {
                     temp3 = id;
-                    int buffer1 = Convert.ToInt16(students[id].data[6]) * 100000 + Convert.ToInt16(students[id].data[7]) * 10000 + Convert.ToInt16(students[id].data[3]) * 1000 + Convert.ToInt16(students[id].data[4]) * 100 + Convert.ToInt16(students[id].data[1]) * 10 + Convert.ToInt16(students[id].data[0]), buffer2 = 0;
+                    int buffer1 = Convert.ToInt16(students[id].data[6]) * 100000 + Convert.ToInt16(students[id].data[7]) * 10000 + Convert.ToInt16(students[id].data[3]) * 1000 + Convert.ToInt16(students[id].data[4]) * 100 + Convert.ToInt16(students[id].data[0]) * 10 + Convert.ToInt16(students[id].data[1]), buffer2 = 0;
                     for (ii = id; ii < n; ii++)
                     {
-                        buffer2 = Convert.ToInt16(students[ii].data[6]) * 100000 + Convert.ToInt16(students[ii].data[7]) * 10000 + Convert.ToInt16(students[ii].data[3]) * 1000 + Convert.ToInt16(students[ii].data[4]) * 100 + Convert.ToInt16(students[ii].data[1]) * 10 + Convert.ToInt16(students[ii].data[0]);
+                        buffer2 = Convert.ToInt16(students[ii].data[6]) * 100000 + Convert.ToInt16(students[ii].data[7]) * 10000 + Convert.ToInt16(students[ii].data[3]) * 1000 + Convert.ToInt16(students[ii].data[4]) * 100 + Convert.ToInt16(students[ii].data[0]) * 10 + Convert.ToInt16(students[ii].data[1]);
                         if (buffer1 > buffer2)
                         {
                             temp3 = ii;

@@ -86,11 +86,14 @@ class EnumClass
                 str = Console.ReadLine();
                 Console.Write("По дату: ");
                 str1 = Console.ReadLine();
+                temp1 = Convert.ToInt16(str[6]) * 100000 + Convert.ToInt16(str[7]) * 10000 + Convert.ToInt16(str[3]) * 1000 + Convert.ToInt16(str[4]) * 100 + Convert.ToInt16(str[0]) * 10 + Convert.ToInt16(str[1]);
+                temp2 = Convert.ToInt16(str1[6]) * 100000 + Convert.ToInt16(str1[7]) * 10000 + Convert.ToInt16(str1[3]) * 1000 + Convert.ToInt16(str1[4]) * 100 + Convert.ToInt16(str1[0]) * 10 + Convert.ToInt16(str1[1]);
                 Console.Clear();
                 Console.WriteLine("ФИО          Дата    Оценка");
                 for (i = 0; i < n; i++)
                 {
-                    if (str[7] <= students[i].data[7] && str[6] <= students[i].data[6] && str[4] <= students[i].data[4] && str[3] <= students[i].data[3] && str[1] <= students[i].data[1] && str[0] <= students[i].data[0] && str1[7] >= students[i].data[7] && str1[6] >= students[i].data[6] && str1[4] >= students[i].data[4] && str1[3] >= students[i].data[3] && str1[1] >= students[i].data[1] && str1[0] >= students[i].data[0])
+                    temp3 = Convert.ToInt16(students[i].data[6]) * 100000 + Convert.ToInt16(students[i].data[7]) * 10000 + Convert.ToInt16(students[i].data[3]) * 1000 + Convert.ToInt16(students[i].data[4]) * 100 + Convert.ToInt16(students[i].data[0]) * 10 + Convert.ToInt16(students[i].data[1]);
+                    if (temp1 <= temp3 && temp3 <= temp2)
                         Console.WriteLine("{0}  {1}     {2}", students[i].name, students[i].data, students[i].ocenka);
                 }
                 Console.ReadLine();

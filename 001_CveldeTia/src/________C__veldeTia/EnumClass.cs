@@ -120,24 +120,10 @@ class EnumClass
                 for (int id = 0; id < n; id++)
                 {
                     temp3 = id;
-                    double buffer1 = 0, buffer2 = 0;
-                    for (j = 0; j < 5; j++) //цикл переводит символы стоки в числа, и создает из них некое значение, чтобы сравнить строки в "лоб" у меня не получилось
-                    {
-                        buffer1 = buffer1 + students[id].name[j] * Math.Pow(10, 6 - j);
-                    }
                     for (ii = id; ii < n; ii++)
                     {
-                        for (j = 0; j < 5; j++)
-                        {
-
-                            buffer2 = buffer2 + students[ii].name[j] * Math.Pow(10, 6 - j);
-                        }
-                        if (buffer1 > buffer2)
-                        {
+                        if (string.Compare(students[ii].name, students[temp3].name) < 0)
                             temp3 = ii;
-                            buffer1 = buffer2;
-                        }
-                        buffer2 = 0;
                     }
                     temp2 = students[id].ocenka;
                     students[id].ocenka = students[temp3].ocenka;

@@ -24,7 +24,7 @@ namespace ConsoleApplication1
             for (i = 0; i < 10; i++)
             {
                 if (a[i] < 0) proizv1 = proizv1 * a[i];
-                else proizv2 = proizv2 * a[i];
+                else if (a[i] > 0) proizv2 = proizv2 * a[i];
             }
 
             Console.WriteLine("Proisvedenie otricatelnix = {0}, Proisvedenie polojitelnix = {1}", proizv1, proizv2);

@@ -79,6 +79,10 @@ namespace Tests
                     Students("3\n10\nSidorov\n15.04.12\n3\nIvanov\n12.05.12\n5\nPetrov\n21.05.12\n4\n" +
                         "1\nIvanov\n\n2\n15.04.12\n\n3\n4\n\n5\n4\n5\n\n8\n\n9\nw\n0\n"));
                 Assert.Equal(new[] { "Ivanov 12.05.12 5, Petrov 21.05.12 4, Sidorov 15.04.12 3" }, Students("3\n9\nr\n5\n1\n5\n\n0\n"));
+                // fewer students than lines in the file: the rest are left out; more: the records without a date sort first and fall outside any range
+                Assert.Equal(new[] { "Ivanov 12.05.12 5, Petrov 21.05.12 4" }, Students("2\n9\nr\n5\n1\n5\n\n0\n"));
+                Assert.Equal(new[] { "0, Sidorov 15.04.12 3, Ivanov 12.05.12 5, Petrov 21.05.12 4", "Sidorov 15.04.12 3, Ivanov 12.05.12 5" },
+                    Students("4\n9\nr\n7\n\n4\n01.01.12\n20.05.12\n\n0\n"));
             }
             finally
             {
@@ -137,7 +141,7 @@ namespace Tests
             double f = 0;
             for (int i = 0; i < 3; i++)
             {
-                f += 2 * Math.Tan(i * 0.5 / 2) + 1;
+                f = 2 * Math.Tan(i * 0.5 / 2) + 1;
                 Assert.Equal(i * 0.5, Numbers(lines[2 + i])[0]);
                 Assert.Equal(f, Numbers(lines[2 + i])[1], 9);
             }

@@ -92,7 +92,7 @@ class EnumClass
                 Console.WriteLine("ФИО          Дата    Оценка");
                 for (i = 0; i < n; i++)
                 {
-                    temp3 = Convert.ToInt16(students[i].data[6]) * 100000 + Convert.ToInt16(students[i].data[7]) * 10000 + Convert.ToInt16(students[i].data[3]) * 1000 + Convert.ToInt16(students[i].data[4]) * 100 + Convert.ToInt16(students[i].data[0]) * 10 + Convert.ToInt16(students[i].data[1]);
+                    temp3 = Convert.ToInt16(students[i].data?[6]) * 100000 + Convert.ToInt16(students[i].data?[7]) * 10000 + Convert.ToInt16(students[i].data?[3]) * 1000 + Convert.ToInt16(students[i].data?[4]) * 100 + Convert.ToInt16(students[i].data?[0]) * 10 + Convert.ToInt16(students[i].data?[1]);
                     if (temp1 <= temp3 && temp3 <= temp2)
                         Console.WriteLine("{0}  {1}     {2}", students[i].name, students[i].data, students[i].ocenka);
                 }
@@ -148,10 +148,10 @@ class EnumClass
                 for (int id = 0; id < n; id++) //сортировка по дате
                 {
                     temp3 = id;
-                    int buffer1 = Convert.ToInt16(students[id].data[6]) * 100000 + Convert.ToInt16(students[id].data[7]) * 10000 + Convert.ToInt16(students[id].data[3]) * 1000 + Convert.ToInt16(students[id].data[4]) * 100 + Convert.ToInt16(students[id].data[0]) * 10 + Convert.ToInt16(students[id].data[1]), buffer2 = 0;
+                    int buffer1 = Convert.ToInt16(students[id].data?[6]) * 100000 + Convert.ToInt16(students[id].data?[7]) * 10000 + Convert.ToInt16(students[id].data?[3]) * 1000 + Convert.ToInt16(students[id].data?[4]) * 100 + Convert.ToInt16(students[id].data?[0]) * 10 + Convert.ToInt16(students[id].data?[1]), buffer2 = 0; //запись без даты (не введена) даёт 0 и идёт первой
                     for (ii = id; ii < n; ii++)
                     {
-                        buffer2 = Convert.ToInt16(students[ii].data[6]) * 100000 + Convert.ToInt16(students[ii].data[7]) * 10000 + Convert.ToInt16(students[ii].data[3]) * 1000 + Convert.ToInt16(students[ii].data[4]) * 100 + Convert.ToInt16(students[ii].data[0]) * 10 + Convert.ToInt16(students[ii].data[1]);
+                        buffer2 = Convert.ToInt16(students[ii].data?[6]) * 100000 + Convert.ToInt16(students[ii].data?[7]) * 10000 + Convert.ToInt16(students[ii].data?[3]) * 1000 + Convert.ToInt16(students[ii].data?[4]) * 100 + Convert.ToInt16(students[ii].data?[0]) * 10 + Convert.ToInt16(students[ii].data?[1]);
                         if (buffer1 > buffer2)
                         {
                             temp3 = ii;
@@ -213,7 +213,7 @@ class EnumClass
                 if (c == 'r') // осуществление чтения файла и запись в массив
                 {
                     StreamReader file1 = new StreamReader("Data.txt");
-                    while ((str = file1.ReadLine()) != null)
+                    while (i < n && (str = file1.ReadLine()) != null)
                     {
                         words = str.Split(')');
                         students[i].name = words[0];

@@ -14,7 +14,7 @@ namespace ConsoleApplication3
             Console.Clear();
             Console.WriteLine("x \t F(x)");
             for (d = a; d <= b; d += c)
-            { e = e + 2 * Math.Tan(d / 2) + 1;
+            { e = 2 * Math.Tan(d / 2) + 1;
                 Console.WriteLine("{0}\t{1}",d,e);
             };
 

@@ -43,7 +43,7 @@ namespace Tests
         // each list that the student program prints under its header: "name date grade" rows joined by ", "
         static string[] Students(string input)
         {
-            return Run("________C__veldeTia", input).Split("ФИО          Дата    Оценка").Skip(1)
+            return Run("Students", input).Split("ФИО          Дата    Оценка").Skip(1)
                 .Select(list => string.Join(", ", list.Substring(0, list.IndexOf("Программа")).Split('\n', StringSplitOptions.RemoveEmptyEntries)
                     .Select(row => string.Join(" ", row.Split(' ', StringSplitOptions.RemoveEmptyEntries))))).ToArray();
         }

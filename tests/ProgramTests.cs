@@ -151,7 +151,7 @@ namespace Tests
         [Fact]
         public void Matrix_RowsWithSmallestAndLargestSum()
         {
-            string[] lines = Run("zendelor", "").Split('\n');
+            string[] lines = Run("RowSums", "").Split('\n');
             double[][] rows = lines.Take(3).Select(Numbers).ToArray();
             double[] min = Numbers(lines[3]), max = Numbers(lines[4]);
             Assert.Equal(rows.Min(r => r.Sum()), min[0]);

@@ -11,7 +11,7 @@ namespace ConsoleApplication1
             double a = Convert.ToDouble(Console.ReadLine());
             double b = Convert.ToDouble(Console.ReadLine());
 
-            double c = Math.Cos(a) / (3.14159265358979323846 - 2 * a) + 16 * a * Math.Cos(a * b) - 2;
+            double c = Math.Cos(a) / (Math.PI - 2 * a) + 16 * a * Math.Cos(a * b) - 2;
             Console.WriteLine("{0}", c);
             
             c = (1 + Math.Pow(Math.Sin(a + b), 2)) / (2 + Math.Abs(a - 2 * a / (1 + a * a * b * b))) + a;
@@ -22,7 +22,7 @@ namespace ConsoleApplication1
             a = Convert.ToDouble(Console.ReadLine());
             b = Convert.ToDouble(Console.ReadLine());
             c = Convert.ToDouble(Console.ReadLine());
-            double d = Math.Abs(a - b) / 2 / Math.Cos(c * 3.14159265358979323846 / 180);
+            double d = Math.Abs(a - b) / 2 / Math.Cos(c * Math.PI / 180);
             d = Math.Sqrt(d * d - (a - b) * (a - b) / 4);
             d = (a + b) * d / 2;
             Console.WriteLine("Plowad trapecii = {0}", d);
@@ -30,7 +30,7 @@ namespace ConsoleApplication1
             Console.WriteLine("Vvedi radius i visotu:");
             a = Convert.ToDouble(Console.ReadLine());
             b = Convert.ToDouble(Console.ReadLine());
-            c = 3.14159265358979323846 * a*a* b;
+            c = Math.PI * a*a* b;
             d = c / 3;
             Console.WriteLine("Ob'em cilindra= {0}   Ob'em konusa= {1}", c, d);
 

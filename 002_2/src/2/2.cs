@@ -14,7 +14,7 @@ namespace ConsoleApplication1
             //заполнение массива а
             for (i = 0; i < 10; i++)
             {
-                a[i] = Convert.ToInt16(rand.Next(-10, 10));
+                a[i] = rand.Next(-10, 10);
                 Console.Write("{0} ", a[i]);
             }
 

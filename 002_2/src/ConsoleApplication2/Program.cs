@@ -24,7 +24,7 @@ namespace ConsoleApplication2
             {
                 for (Kolumna = 0; Kolumna < Kolumny; Kolumna++)
                 {
-                    Odleglosc = Math.Sqrt(Convert.ToDouble((Tab_TabliceKwadratowe[0, Wiersz] - Tab_TabliceKwadratowe[0, Kolumna]) * (Tab_TabliceKwadratowe[0, Wiersz] - Tab_TabliceKwadratowe[0, Kolumna]) + (Tab_TabliceKwadratowe[1, Wiersz] - Tab_TabliceKwadratowe[1, Kolumna]) * (Tab_TabliceKwadratowe[1, Wiersz] - Tab_TabliceKwadratowe[1, Kolumna])));
+                    Odleglosc = Math.Sqrt((Tab_TabliceKwadratowe[0, Wiersz] - Tab_TabliceKwadratowe[0, Kolumna]) * (Tab_TabliceKwadratowe[0, Wiersz] - Tab_TabliceKwadratowe[0, Kolumna]) + (Tab_TabliceKwadratowe[1, Wiersz] - Tab_TabliceKwadratowe[1, Kolumna]) * (Tab_TabliceKwadratowe[1, Wiersz] - Tab_TabliceKwadratowe[1, Kolumna]));
                     if (MaksOdleglosc < Odleglosc)
                     {
                         MaksOdleglosc = Odleglosc;

@@ -28,13 +28,13 @@ class EnumClass
         int n, i;
         int menu1 = 10;
         //перемен для сохранения значения для сравнения
-        int temp1 = 0, temp2 = 0, temp3 = 0, j = 0, ii = 0;
+        int temp1 = 0, temp2 = 0, temp3 = 0, ii = 0;
 
         Console.Write("Кол-во студентов, сдающих экзамен: ");
         n = Convert.ToInt16(Console.ReadLine());
         Employee[] students = new Employee[n]; //массив экземпляров структуры
 
-        string str = "", str1, str2;
+        string str = "", str1;
 
         while (menu1 != 0)
         {

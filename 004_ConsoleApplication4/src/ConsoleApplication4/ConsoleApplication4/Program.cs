@@ -1,4 +1,3 @@
-using ConsoleApplication4;
 using System;
 
 namespace ConsoleApplication4
